@@ -1,0 +1,441 @@
+using System.Runtime.ExceptionServices;
+using Newtonsoft.Json;
+using Dorbero.Customers;
+using Dorbero.Helpers;
+using Dorbero.Inputs;
+using Dorbero.Model;
+using Dorbero.Vehicle;
+using Dorbero.Web_Services;
+using Xamarin.Forms;
+using Xamarin.Forms.Xaml;
+
+namespace Dorbero.Views
+{
+    [XamlCompilation(XamlCompilationOptions.Compile)]
+    public partial class PaymentStep65 : ContentPage
+    {
+        public PaymentStep65()
+        {
+            InitializeComponent();
+        }
+
+
+
+        /// <summary>
+        /// Fills in every label still showing the placeholder "Managed By Beldaza Brand". Labels
+        /// that already hold other text are left alone, so calling this again only fills
+        /// placeholders.
+        /// </summary>
+        void HandleStaticText()
+        { 
+                   
+            if (installNameLbl.Text == "Managed By Beldaza Brand")
+            {
+                installNameLbl.Text = QT_Customer.ReqInstallmentName;
+            }
+            if (equifaxLbl.Text == "Managed By Beldaza Brand")
+            {
+                equifaxLbl.Text = QT_Customer.ReqInstallmentReqCompanyName;
+            }
+            if (streetLbl.Text == "Managed By Beldaza Brand")
+            {
+                streetLbl.Text = QT_Customer.BillToStreetAddress;
+            }
+            if (cityLbl.Text == "Managed By Beldaza Brand")
+            {
+                cityLbl.Text = QT_Customer.BillToCity;
+            }
+            if (zipLbl.Text == "Managed By Beldaza Brand")
+            {
+                zipLbl.Text = QT_Customer.BillToZipCode;
+            }
+            if (stateLbl.Text == "Managed By Beldaza Brand")
+            {
+                stateLbl.Text = QT_Customer.BillToState;
+            }
+            if (noofpmtsLbl.Text == "Managed By Beldaza Brand")
+            {
+                noofpmtsLbl.Text = SelectedPaymentPlan.iNumberOfPayments.ToString();
+            }
+            if (firstpmtLbl.Text == "Managed By Beldaza Brand")
+            {
+                // The down payment label further on shows the same first payment amount.
+                firstpmtLbl.Text = "$" + getFirstPaymentAmt().ToString();
+            }
+            if (subsequentpmtLbl.Text == "Managed By Beldaza Brand")
+            {
+                subsequentpmtLbl.Text = "$" + getSubsequentPaymentAmt().ToString();
+            }
+
+            // The placeholder is the label's default text from the markup.
+            if (depositLbl.Text == "Managed By Beldaza Brand") // default
+            {
+                depositLbl.Text = "$" + getDepositAmt().ToString();
+            }
+
+            if (premiumLbl.Text == "Managed By Beldaza Brand")
+            {
+                // Failures are swallowed, so the label keeps its placeholder when the premium
+                // record or amount cannot be read.
+                try
+                {
+                    premiumLbl.Text = "$" + QT_PolicyLevelRatingsRecord.AnnualPremiumAmt.ToString();
+                }
+                catch { }
+            }
+
+            if (finchargeLbl.Text == "Managed By Beldaza Brand")
+            {
+                finchargeLbl.Text = "$" + getTotalFinanceCharge().ToString();
+            }
+            if (numofpymntLbl.Text == "Managed By Beldaza Brand")
+            {
+                numofpymntLbl.Text = SelectedPaymentPlan.iNumberOfPayments.ToString();
+            }
+            if (downpaymentLbl.Text == "Managed By Beldaza Brand")
+            {
+                downpaymentLbl.Text = "$" + getFirstPaymentAmt().ToString();
+            }
+            if (pmtamountLbl.Text == "Managed By Beldaza Brand")
+            {
+                pmtamountLbl.Text = "$" + getSubsequentPaymentAmt().ToString();
+            }
+            if (totalcostLbl.Text == "Managed By Beldaza Brand")
+            {
+                totalcostLbl.Text = "$" + getTotalCostofInsurance().ToString();
+            }
+
+            //Dynamic Notices
+            if (HtmlLabel.Text == "Managed By Beldaza Brand")
+            {
+
+                // This first notice alone goes through dynamicNoticeParse0; the rest use
+                // dynamicNoticeParse.
+                string notice_text_1 = dynamicNoticeParse0(QT_Notices.ClientNotice_1TXT);
+
+                HtmlLabel.Text = notice_text_1;
+               
+            }
+            if (HtmlLabel0.Text == "Managed By Beldaza Brand")
+            {
+                string notice_text_2 = dynamicNoticeParse(QT_Notices.ClientNotice_1B4TXT);
+
+                HtmlLabel0.Text = notice_text_2;
+            }
+            if (HtmlLabel1.Text == "Managed By Beldaza Brand")
+            {
+                string notice_text_3 = dynamicNoticeParse(QT_Notices.ClientNotice_1AFTXT);
+
+                HtmlLabel1.Text = notice_text_3;
+            }
+            if (HtmlLabel2.Text == "Managed By Beldaza Brand")
+            {
+                string notice_text_4 = dynamicNoticeParse(QT_Notices.ClientNotice_2TXT);
+
+                HtmlLabel2.Text = notice_text_4;
+            }
+            if (HtmlLabel3.Text == "Managed By Beldaza Brand")
+            {
+                string notice_text_5 = dynamicNoticeParse(QT_Notices.ClientNotice_4TXT);
+
+                HtmlLabel3.Text = notice_text_5;
+            }
+            if (HtmlLabel4.Text == "Managed By Beldaza Brand")
+            {
+                string notice_text_6 = dynamicNoticeParse(QT_Notices.ClientNotice_5TXT);
+
+                HtmlLabel4.Text = notice_text_6;
+            }
+            if (HtmlLabel5.Text == "Managed By Beldaza Brand")
+            {
+                string notice_text_7 = dynamicNoticeParse(QT_Notices.ClientNotice_7TXT);
+
+                HtmlLabel5.Text = notice_text_7;
+
+            }
+            if (HtmlLabel6.Text == "Managed By Beldaza Brand")
+            {
+                string notice_text_8 = dynamicNoticeParse(QT_Notices.ClientNotice_9TXT);
+
+                HtmlLabel6.Text = notice_text_8;
+            }
+            if (HtmlLabel7.Text == "Managed By Beldaza Brand")
+            {
+                string notice_text_9 = dynamicNoticeParse(QT_Notices.ClientNotice_31TXT);
+
+                HtmlLabel7.Text = notice_text_9;
+            }
+            if (HtmlLabel8.Text == "Managed By Beldaza Brand")
+            {
+                string notice_text_10 = dynamicNoticeParse(QT_Notices.ClientNotice_10TXT);
+
+                HtmlLabel8.Text = notice_text_10;
+            }
+            if (HtmlLabel9.Text == "Managed By Beldaza Brand")
+            {
+                string notice_text_11 = dynamicNoticeParse(QT_Notices.ClientNotice_11TXT);
+
+                HtmlLabel9.Text = notice_text_11;
+            }
+            if (HtmlLabel10.Text == "Managed By Beldaza Brand")
+            {
+                string notice_text_12 = dynamicNoticeParse(QT_Notices.ClientNotice_12TXT);
+
+                HtmlLabel10.Text = notice_text_12;
+            }
+            if (HtmlLabel11.Text == "Managed By Beldaza Brand")
+            {
+                string notice_text_13 = dynamicNoticeParse(QT_Notices.ClientNotice_13TXT);
+
+                HtmlLabel11.Text = notice_text_13;
+            }
+
+            if (HtmlLabel13.Text == "Managed By Beldaza Brand")
+            {
+                string notice_text_14 = dynamicNoticeParse(QT_Notices.ClientNotice_14TXT);
+
+                HtmlLabel13.Text = notice_text_14;
+            }
+            if (HtmlLabel14.Text == "Managed By Beldaza Brand")
+            {
+                string notice_text_15 = dynamicNoticeParse(QT_Notices.ClientNotice_15TXT);
+
+                HtmlLabel14.Text = notice_text_15;
+            }
+            if (HtmlLabel15.Text == "Managed By Beldaza Brand")
+            {
+                string notice_text_16 = dynamicNoticeParse(QT_Notices.ClientNotice_ContractorTXT);
+
+                HtmlLabel15.Text = notice_text_16;
+            }
+            if (HtmlLabel16.Text == "Managed By Beldaza Brand")
+            {
+                string notice_text_17 = dynamicNoticeParse(QT_Notices.ClientNotice_ACHTXT);
+
+                HtmlLabel16.Text = notice_text_17;
+            }
+            if (HtmlLabel17.Text == "Managed By Beldaza Brand")
+            {
+                string notice_text_18 = dynamicNoticeParse(QT_Notices.ClientNotice_19TXT);
+
+                HtmlLabel17.Text = notice_text_18;
+            }
+            if (HtmlLabel18.Text == "Managed By Beldaza Brand")
+            {
+                string notice_text_19 = dynamicNoticeParse(QT_Notices.ClientNotice_28TXT);
+
+                HtmlLabel18.Text = notice_text_19;
+            }
+            if (HtmlLabel19.Text == "Managed By Beldaza Brand")
+            {
+                string notice_text_20 = dynamicNoticeParse(QT_Notices.ClientNotice_27TXT);
+
+                HtmlLabel19.Text = notice_text_20;
+            }
+            if (HtmlLabel20.Text == "Managed By Beldaza Brand")
+            {
+                string notice_text_21 = dynamicNoticeParse(QT_Notices.EConsentContractState_Custom);
+
+                HtmlLabel20.Text = notice_text_21;
+            }
+
+            if (HtmlLabel21.Text == "Managed By Beldaza Brand")
+            {
+                string notice_text_22 = dynamicNoticeParse(QT_Notices.EConsentRecordKeepingInstructions_Custom);
+
+                HtmlLabel21.Text = notice_text_22;
+            }
+
+            if (HtmlLabel22.Text == "Managed By Beldaza Brand")
+            {
+                string notice_text_23 = dynamicNoticeParse(QT_Notices.EConsentWithdrawalInstructions_Custom);
+
+                HtmlLabel22.Text = notice_text_23;
+            }
+
+
+            // Only this field checks for a null record. The fields that follow read
+            // QT_RecordsAndReqsRecord directly and throw when it is null.
+            if (additionalinterestLabel.Text == "Managed By Beldaza Brand")
+            {
+                if (QT_RecordsAndReqsRecord != null)
+                {
+                    additionalinterestLabel.Text = QT_RecordsAndReqsRecord.AddlInsReqRequired;
+                }
+            }
+            if (policiesLabel.Text == "Managed By Beldaza Brand")
+            {
+                policiesLabel.Text = QT_RecordsAndReqsRecord.NumberOfPrevPolsDisplay;
+            }
+            if (plsentToLabel.Text == "Managed By Beldaza Brand")
+            {
+                plsentToLabel.Text = dynamicNoticeParse(QT_RecordsAndReqsRecord.PreviousCarrierDisplay);
+            }
+            if (floodCitiLabel.Text == "Managed By Beldaza Brand")
+            {
+                floodCitiLabel.Text = QT_RecordsAndReqsRecord.FloodZoneDisplay;
+            }
+            if (backupInsuredDateLabel.Text == "Managed By Beldaza Brand")
+            {
+                backupInsuredDateLabel.Text =QT_RecordsAndReqsRecord.BackupPrevInsuredStartDate;
+            }
+            if (backupInsuredTill.Text == "Managed By Beldaza Brand")
+            {
+                backupInsuredTill.Text = QT_RecordsAndReqsRecord.BackupPrevInsuredEndDate;
+            }
+            if (backupInsuredAmount.Text == "Managed By Beldaza Brand")
+            {
+                // Shows the annual premium with no "$" prefix, unlike premiumLbl.
+                backupInsuredAmount.Text =QT_PolicyLevelRatingsRecord.AnnualPremiumAmt.ToString();
+            }
+            if (insuredText.Text == "Managed By Beldaza Brand")
+            {
+                insuredText.Text = QT_RecordsAndReqsRecord.PrevInsuredBackupPolicyText;
+            }
+            if (eFoodLabel.Text == "Managed By Beldaza Brand")
+            {
+                eFoodLabel.Text = QT_RecordsAndReqsRecord.EliminateFloodInsTypeDisplay;
+            }
+            if (companyLac.Text == "Managed By Beldaza Brand")
+            {
+                companyLac.Text = QT_RecordsAndReqsRecord.ReinspectionCompany;
+            }
+            if (verisurLac.Text == "Managed By Beldaza Brand")
+            {
+                verisurLac.Text = QT_RecordsAndReqsRecord.ReinspectionID;
+            }
+            if (feeLac.Text == "Managed By Beldaza Brand")
+            {
+                feeLac.Text = QT_RecordsAndReqsRecord.ReinspectionFeeDisplay;
+            }
+            if (billLac.Text == "Managed By Beldaza Brand")
+            {
+                billLac.Text = QT_RecordsAndReqsRecord.ReinspectionFeeBilledTo;
+            }
+            if (borNameLbl.Text == "Managed By Beldaza Brand")
+            {
+                borNameLbl.Text = QT_BorrowerOrBuyerRecord.BorBuyContactFullName;
+            }
+            if (borrowerEmailLbl.Text == "Managed By Beldaza Brand")
+            {
+                borrowerEmailLbl.Text = QT_BorrowerOrBuyerRecord.BorBuyEmail;
+            }
+            if (borPhoneLbl.Text == "Managed By Beldaza Brand")
+            {
+                borPhoneLbl.Text = QT_BorrowerOrBuyerRecord.BorBuyPhoneNbr;
+            }
+            if (borCellNumberLbl.Text == "Managed By Beldaza Brand")
+            {
+                borCellNumberLbl.Text = QT_BorrowerOrBuyerRecord.BorBuyCell;
+            }
+            // Uses the first producer record only; an empty list throws here.
+            if (contactNameLbl.Text == "Managed By Beldaza Brand")
+            {
+                contactNameLbl.Text = QT_ProducerRecord[0].AgncyContactNm;
+            }
+            if (borContactEmailLbl.Text == "Managed By Beldaza Brand")
+            {
+                borContactEmailLbl.Text = QT_ProducerRecord[0].AgncyContactEmail;
+            }
+            if (borContactPhoneeLbl.Text == "Managed By Beldaza Brand")
+            {
+                borContactPhoneeLbl.Text = QT_ProducerRecord[0].AgncyContactPhoneNbr;
+            }
+
+            if (basicPremiumLabel.Text == "Managed By Beldaza Brand")
+            {
+                basicPremiumLabel.Text = QT_FinalPolicyRateRecord.RatesAnnualBasicPremiumAmt.ToString() ;
+            }
+            if (excessPremiumValue.Text == "Managed By Beldaza Brand")
+            {
+                excessPremiumValue.Text = QT_FinalPolicyRateRecord.RatesExcessLiabilityOptAmt.ToString();
+            }
+            if (noclaimFeeValue.Text == "Managed By Beldaza Brand")
+            {
+                // This is a percentage value shown as it stands, not a dollar amount.
+                noclaimFeeValue.Text =QT_FinalPolicyRateRecord.RatesNoClaimsDiscountPct.ToString();
+            }
+            // Fixed "0" values fill labels that have no source data on this page.
+            if (ageCreditValue.Text == "Managed By Beldaza Brand")
+            {
+                ageCreditValue.Text = "0";
+            }
+            if (renoapprovedValue.Text == "Managed By Beldaza Brand")
+            {
+                renoapprovedValue.Text = "0";
+            }
+            if (superiorvalue.Text == "Managed By Beldaza Brand")
+            {
+                superiorvalue.Text ="0" ;
+            }
+            if (newRoofValue.Text == "Managed By Beldaza Brand")
+            {
+                newRoofValue.Text = "0";
+            }
+            if (newHeatValue.Text == "Managed By Beldaza Brand")
+            {
+                newHeatValue.Text = "0";
+            }
+            if (plumbingLabel.Text == "Managed By Beldaza Brand")
+            {
+                plumbingLabel.Text = "0";
+            }
+            if (electricalValue.Text == "Managed By Beldaza Brand")
+            {
+                electricalValue.Text = "0";
+            }
+            if (creditsum.Text == "Managed By Beldaza Brand")
+            {
+                creditsum.Text =QT_FinalPolicyRateRecord.LessCreditsAmt.ToString();
+            }
+            if (discountvalue.Text == "Managed By Beldaza Brand")
+            {
+                discountvalue.Text =QT_FinalPolicyRateRecord.LessDiscountsAmt.ToString();
+            }
+            if (premiumvalue.Text == "Managed By Beldaza Brand")
+            {
+                premiumvalue.Text = "0";
+            }
+            if (excessvaluetotal.Text == "Managed By Beldaza Brand")
+            {
+                excessvaluetotal.Text =QT_FinalPolicyRateRecord.RatesExcessLiabilityOptAmt.ToString();
+            }
+            if (neighbourhoodValue.Text == "Managed By Beldaza Brand")
+            {
+                neighbourhoodValue.Text = "0";
+            }
+            if (burglaryValue.Text == "Managed By Beldaza Brand")
+            {
+                burglaryValue.Text = "0";
+            }
+            if (sureValue.Text == "Managed By Beldaza Brand")
+            {
+                // Shows the same discount amount as discountvalue.
+                sureValue.Text =QT_FinalPolicyRateRecord.LessDiscountsAmt.ToString() ;
+            }
+            if (unoccupancyzeroValue.Text == "Managed By Beldaza Brand")
+            {
+                unoccupancyzeroValue.Text = "0";
+            }
+            if (taxValue.Text == "Managed By Beldaza Brand")
+            {
+                taxValue.Text = "0";
+            }
+            if (chargedValue.Text == "Managed By Beldaza Brand")
+            {
+                chargedValue.Text = "0";
+            }
+            if (feeValue.Text == "Managed By Beldaza Brand")
+            {
+                feeValue.Text = "0";
+            }
+            if (totalcostnFeeValue.Text == "Managed By Beldaza Brand")
+            {
+                // Copies whatever the totalcost label currently shows, so its value depends on the
+                // order the labels are filled.
+                totalcostnFeeValue.Text = totalcost.Text;
+            }
+           
+        }
+    }
+}

@@ -1,0 +1,51 @@
+using System;
+using Dorbero.CoreServices;
+using Dorbero.ErrorLogging;
+using Dorbero.Exceptions;
+using Dorbero.Services;
+using Xamarin.Forms;
+using Xamarin.Forms.Xaml;
+
+namespace Dorbero.Views
+{
+    [XamlCompilation(XamlCompilationOptions.Compile)]
+    public partial class ResetPassword3 : ContentPage
+    {
+        public ResetPassword3()
+        {
+            InitializeComponent();
+        }
+
+        /// <summary>
+        /// Reset step: continues to ResetPassword4 only when the lowercased e-mail has an account,
+        /// otherwise shows PageDoesNotExist.
+        /// </summary>
+        private async void Continue_Clicked(object sender, EventArgs e)
+        {
+            ApiService apiService = new ApiService();
+            // Checked in lowercase to match the value stored below.
+            var exists = await apiService.DoesUserExist(Email.Text.ToLower());
+            if (!exists.Result)
+            {
+                PageDoesNotExist doesntExist = new PageDoesNotExist();
+                await Navigation.PushModalAsync(doesntExist);
+            }
+            else
+            {
+                try
+                {
+                    // Stored before navigating, so a navigation failure still leaves it set.
+                    Settings.Email = Email.Text.ToLower();
+                    await Navigation.PushAsync(new ResetPassword4());
+                }
+                catch (Exception ex)
+                {
+                    // The logged page is a new instance of this type, used only to tag the entry.
+                    SharedCoreLogger.LogSharedCoreException(new ResetPassword3(), "Continue_Clicked", ex, "Error in navigating to next page.");
+                    ShowErrors errors = new ShowErrors();
+                    await Navigation.PushModalAsync(errors);
+                }
+            }
+        }
+    }
+}
