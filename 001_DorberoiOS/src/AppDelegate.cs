@@ -27,5 +27,15 @@ namespace Dorbero.iOS
         {
         }
 
+        /// <summary>
+        /// Called when the app has launched: starts Xamarin.Forms and loads the shared app.
+        /// </summary>
+        public override bool FinishedLaunching(UIApplication app, NSDictionary options)
+        {
+            global::Xamarin.Forms.Forms.Init();
+            LoadApplication(new App());
+            return base.FinishedLaunching(app, options);
+        }
+
     }
 }

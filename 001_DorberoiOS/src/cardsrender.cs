@@ -1,6 +1,6 @@
 using Xamarin.Forms;
 using Xamarin.Forms.Platform.iOS;
-using dorbero;
+using Dorbero.Views;
 using Dorbero.iOS;
 
 [assembly: ExportRenderer(typeof(cards), typeof(cardsrender))]

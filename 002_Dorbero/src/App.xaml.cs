@@ -38,12 +38,20 @@ namespace Dorbero
 
         #endregion
 
-        Repo repo;
+        /// <summary>
+        /// The shell the app shows; AppShell's statics change its items.
+        /// </summary>
+        public AppShell AppShellRef { get; private set; }
 
         //Init
         public App()
         {
             InitializeComponent();
+            CurrentLang = RegionInfo.CurrentRegion.TwoLetterISORegionName;
+            SetNativeCulture();
+            SetButtons();
+            AppShellRef = new AppShell();
+            MainPage = AppShellRef;
         }
 
         protected override void OnStart()
@@ -98,7 +106,8 @@ namespace Dorbero
             // Reads the button text from the resource keyed by CurrentLang, so it must run after
             // SetNativeCulture has turned the country code into a two-letter code. A missing key
             // or non-string resource gives null.
-            App.CurrentLangButton = App.Current.Resources[App.CurrentLang] as string;
+            App.Current.Resources.TryGetValue(App.CurrentLang, out var button);
+            App.CurrentLangButton = button as string;
         }
     }
 

@@ -1,6 +1,5 @@
 using System;
 using System.Threading;
-using Dorbero.CustomElements;
 using Dorbero.CustomHandler;
 using Dorbero.Models;
 using Dorbero.Services;
@@ -13,10 +12,20 @@ namespace Dorbero
 {
     public partial class AppShell : Shell
     {
+        /// <summary>
+        /// Inactivity before the session is ended, in milliseconds.
+        /// </summary>
+        public const double AutoLogoutInterval = 10 * 60 * 1000;
+
+        public static System.Timers.Timer _autologout;
+
         public AppShell()
         {
             InitializeComponent();
             RegisterRoutes();
+            _autologout = new System.Timers.Timer(AutoLogoutInterval) { AutoReset = false };
+            _autologout.Elapsed += Autologout_Elapsed;
+            _autologout.Start();
             // The timeout message clears the session user before logging out, so nothing still
             // holding the session sees a user after the logout starts.
             MessagingCenter.Subscribe<InvokeAutoLogout>(this, "timeout", (sender) =>
@@ -36,7 +45,7 @@ namespace Dorbero
             Routing.RegisterRoute(nameof(Chat), typeof(Chat));
             Routing.RegisterRoute(nameof(Pdfhtmlview), typeof(Pdfhtmlview));
 
-            Routing.RegisterRoute(nameof(home), typeof(home));
+            Routing.RegisterRoute(nameof(HomePage), typeof(HomePage));
             Routing.RegisterRoute(nameof(ChangePassword), typeof(ChangePassword));
             Routing.RegisterRoute(nameof(adminaddmodifyusers), typeof(adminaddmodifyusers));
             Routing.RegisterRoute(nameof(adminaddpolicy), typeof(adminaddpolicy));
@@ -57,11 +66,12 @@ namespace Dorbero
         }
 
         /// <summary>
-        /// Restarts inactivity tracking by calling Close on the static nextshell._autologout.
+        /// Restarts inactivity tracking by stopping and starting the static _autologout.
         /// </summary>
         public static void ResetTimeout()
         { 
-            nextshell._autologout.Close();
+            _autologout.Stop();
+            _autologout.Start();
 
         }
 
@@ -77,9 +87,9 @@ namespace Dorbero
 
             if (!_lorvilioLogger.isPopupOpen())
             {
-                // Casting true with "as" yields null, so subscribers get a null sender; the
-                // subscriber in the constructor never reads it.
-                MessagingCenter.Send(((object)true as InvokeAutoLogout), "timeout");
+                // MessagingCenter refuses a null sender; the subscriber in the constructor never
+                // reads it.
+                MessagingCenter.Send(new InvokeAutoLogout(), "timeout");
             }
             else
             {
@@ -242,11 +252,22 @@ namespace Dorbero
         }
 
         /// <summary>
-        /// Casts MainPage to nextshell and throws if the main page is of another type.
+        /// Sets the titles of the first four shell items.
+        /// </summary>
+        void UpdateBottomBarText(string title1, string title2, string title3, string title4)
+        {
+            this.Items[0].Title = title1;
+            this.Items[1].Title = title2;
+            this.Items[2].Title = title3;
+            this.Items[3].Title = title4;
+        }
+
+        /// <summary>
+        /// Casts MainPage to AppShell and throws if the main page is of another type.
         /// </summary>
         public static void updateTitles(string title1, string title2, string title3, string title4)
         {
-            ((nextshell)Application.Current.MainPage).UpdateBottomBarText(title1, title2, title3, title4);
+            ((AppShell)Application.Current.MainPage).UpdateBottomBarText(title1, title2, title3, title4);
         }
     }
 }

@@ -1,5 +1,4 @@
 using System;
-using Dorbero.Interfaces;
 using Newtonsoft.Json;
 using System.Net.Http;
 using Dorbero.Models;

@@ -1,4 +1,3 @@
-using Dorbero.Interfaces;
 using Newtonsoft.Json;
 using System.Net.Http;
 using Dorbero.Models;

@@ -1,6 +1,5 @@
 using Newtonsoft.Json;
 using System.Net.Http;
-using Dorbero.Interfaces;
 using Dorbero.Models;
 using Xamarin.Essentials;
 using static Dorbero.Models.allServices.AppResponse;

@@ -6,10 +6,7 @@ using Dorbero.Models;
 using Newtonsoft.Json;
 using Dorbero.Services;
 using System.Net.Http.Headers;
-using Dorbero.Token;
 using System.Net.Http;
-using Dorbero.ViewModels;
-using Dorbero.Assets;
 
 namespace Dorbero.Views
 {

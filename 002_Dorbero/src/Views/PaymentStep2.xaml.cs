@@ -3,13 +3,10 @@ using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 using Newtonsoft.Json;
 using System.Net.Http;
-using Dorbero.ViewModels;
 using Dorbero.Views;
 using Dorbero.Models;
 using Xamarin.Essentials;
 using Xamarin.Forms.Internals;
-using Dorbero.Assets;
-using Dorbero.Token;
 using System.Net.Http.Headers;
 
 namespace Dorbero.Views
@@ -35,21 +32,22 @@ namespace Dorbero.Views
         /// </summary>
         async void CardClicked(object sender, EventArgs e)
         {
+            await Navigation.PushAsync(new PaymentStep3());
         }
 
         async void CardClicked2(object sender, EventArgs e)
         {
-
+            await Navigation.PushAsync(new PaymentStep3());
         }
 
         async void CheckClicked(object sender, EventArgs e)
         {
-
+            await Navigation.PushAsync(new PaymentStep3());
         }
 
         async void CheckClicked2(object sender, EventArgs e)
         {
-
+            await Navigation.PushAsync(new PaymentStep3());
         }
     }
 }

@@ -3,14 +3,11 @@ using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 using Newtonsoft.Json;
 using System.Net.Http;
-using Dorbero.ViewModels;
 using Dorbero.Views;
 using Dorbero.Models;
 using System.Net;
 using Xamarin.Essentials;
 using Xamarin.Forms.Internals;
-using Dorbero.Assets;
-using Dorbero.Token;
 using System.Net.Http.Headers;
 
 namespace Dorbero.Views
@@ -36,6 +33,7 @@ namespace Dorbero.Views
                 await DisplayAlert("Alert", "You don't have Internet", "OK");
                 return;
             }
+            await Navigation.PushAsync(new PaymentStep4());
         }
     }
 }

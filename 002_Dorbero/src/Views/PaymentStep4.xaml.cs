@@ -3,14 +3,11 @@ using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 using Newtonsoft.Json;
 using System.Net.Http;
-using Dorbero.ViewModels;
 using Dorbero.Views;
 using Dorbero.Models;
 using System.Net;
 using Xamarin.Essentials;
 using Xamarin.Forms.Internals;
-using Dorbero.Assets;
-using Dorbero.Token;
 using System.Net.Http.Headers;
 
 namespace Dorbero.Views
@@ -34,6 +31,7 @@ namespace Dorbero.Views
                 // Returning early keeps anything after the check from running while offline.
                 return;
             }
+            await Navigation.PushAsync(new PaymentStep5());
         }
     }
 }

@@ -2,9 +2,6 @@ using System;
 using Newtonsoft.Json;
 using Dorbero.Model;
 using Dorbero.Web_Services;
-using Dorbero.Vehicle;
-using Dorbero.Inputs;
-using Beldaza.CarrierManagers;
 using Dorbero.Helpers;
 using Dorbero.Customers;
 

@@ -5,12 +5,10 @@ using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using Dorbero.Model;
 using Dorbero.Web_Services;
-using Dorbero.Vehicle;
-using Dorbero.Inputs;
 using System.Threading.Tasks;
-using Beldaza.CarrierManagers;
 using Dorbero.Helpers;
 using Dorbero.Customers;
+using Dorbero.Services;
 
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
@@ -22,6 +20,28 @@ namespace Dorbero.Views
     public partial class PaymentStep6 : ContentPage
     {
         List<PaymentPlans> ExternalPaymentPlan_List = new List<PaymentPlans>();
+
+        /// <summary>
+        /// The quote loaded for the signed-in user and the plan chosen from it; the summary page
+        /// reads both.
+        /// </summary>
+        internal static PaymentQuote Quote;
+        internal static PaymentPlans SelectedPaymentPlan;
+
+        /// <summary>
+        /// Handed back by the payment web view when the customer returns from the payment page.
+        /// </summary>
+        internal static int iSoftIntegrationRequestId;
+
+        List<string> Errors = new List<string>();
+        TabSection tabName;
+
+        string WebAPIBaseURL => AppSettingHelper.AppSettings.PaymentServices_API;
+        string iSoftDbServerName => Quote.iSoftDbServerName;
+        string iSoftDbName => Quote.iSoftDbName;
+        int iAspireUserID => Quote.iAspireUserID;
+        int intQType => Quote.intQType;
+        int iInsureSoftQId => Quote.iInsureSoftQId;
 
         public PaymentStep6()
         {
@@ -40,6 +60,57 @@ namespace Dorbero.Views
                 // Revert from InsureSoft
                 BackFromWebView(iSoftIntegrationRequestId.ToString());
             }
+            else
+            {
+                iSoftWebGetPaymentPlansAsync();
+            }
+        }
+
+        /// <summary>
+        /// Loads the signed-in user's pending quote from the payment service and lists its plans;
+        /// choosing one sends the payment.
+        /// </summary>
+        async void iSoftWebGetPaymentPlansAsync()
+        {
+            Errors.Clear();
+            ExternalPaymentPlan_List.Clear();
+            plansList.Children.Clear();
+            try
+            {
+                Quote = await new WebAPIClasses(WebAPIBaseURL).GetPendingQuote(SessionService.LoggedInUser.loginname);
+                ExternalPaymentPlan_List.AddRange(Quote.PaymentPlans);
+            }
+            catch (Exception e)
+            {
+                consoleWrite("iSoftWebGetPaymentPlansAsync() - Exception:" + e.Message);
+                Errors.Add("iSoftWebGetPaymentPlansAsync(): Exception occurred" + e.Message);
+                return;
+            }
+            foreach (var plan in ExternalPaymentPlan_List)
+            {
+                var planButton = new Button { Text = plan.sPaymentPlanName };
+                planButton.Clicked += (sender, e) =>
+                {
+                    SelectedPaymentPlan = plan;
+                    HandleInsuresoftPayments();
+                };
+                plansList.Children.Add(planButton);
+            }
+        }
+
+        /// <summary>
+        /// The customer is back from the payment page: the request is done, so the flow goes on.
+        /// </summary>
+        void BackFromWebView(string integrationRequestId)
+        {
+            consoleWrite("BackFromWebView: integration request " + integrationRequestId);
+            iSoftIntegrationRequestId = 0;
+            Navigation.PushAsync(new PaymentStep7());
+        }
+
+        void consoleWrite(string message)
+        {
+            new LorvilioLogger().LogEvent(message);
         }
 
         void Continue_Clicked(object sender, EventArgs e)

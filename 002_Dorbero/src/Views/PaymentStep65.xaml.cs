@@ -1,10 +1,10 @@
+using System;
+using System.Collections.Generic;
 using System.Runtime.ExceptionServices;
 using Newtonsoft.Json;
 using Dorbero.Customers;
 using Dorbero.Helpers;
-using Dorbero.Inputs;
 using Dorbero.Model;
-using Dorbero.Vehicle;
 using Dorbero.Web_Services;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
@@ -17,6 +17,69 @@ namespace Dorbero.Views
         public PaymentStep65()
         {
             InitializeComponent();
+        }
+
+        PaymentPlans SelectedPaymentPlan => PaymentStep6.SelectedPaymentPlan;
+        Customer QT_Customer => PaymentStep6.Quote.QT_Customer;
+        PolicyLevelRatingsRecord QT_PolicyLevelRatingsRecord => PaymentStep6.Quote.QT_PolicyLevelRatingsRecord;
+        Notices QT_Notices => PaymentStep6.Quote.QT_Notices;
+        RecordsAndReqsRecord QT_RecordsAndReqsRecord => PaymentStep6.Quote.QT_RecordsAndReqsRecord;
+        BorrowerOrBuyerRecord QT_BorrowerOrBuyerRecord => PaymentStep6.Quote.QT_BorrowerOrBuyerRecord;
+        List<ProducerRecord> QT_ProducerRecord => PaymentStep6.Quote.QT_ProducerRecord;
+        FinalPolicyRateRecord QT_FinalPolicyRateRecord => PaymentStep6.Quote.QT_FinalPolicyRateRecord;
+
+        protected override void OnAppearing()
+        {
+            base.OnAppearing();
+            HandleStaticText();
+        }
+
+        /// <summary>
+        /// The down payment: the plan's share of the annual premium.
+        /// </summary>
+        decimal getDepositAmt()
+        {
+            return Math.Round(QT_PolicyLevelRatingsRecord.AnnualPremiumAmt * SelectedPaymentPlan.dDownPaymentPct / 100, 2);
+        }
+
+        decimal getFirstPaymentAmt()
+        {
+            return getDepositAmt();
+        }
+
+        /// <summary>
+        /// Each later payment: the rest of the premium shared out, plus the plan's fee.
+        /// </summary>
+        decimal getSubsequentPaymentAmt()
+        {
+            if (SelectedPaymentPlan.iNumberOfPayments <= 1)
+            {
+                return 0;
+            }
+            return Math.Round((QT_PolicyLevelRatingsRecord.AnnualPremiumAmt - getDepositAmt()) / (SelectedPaymentPlan.iNumberOfPayments - 1), 2) + SelectedPaymentPlan.dInstallmentFee;
+        }
+
+        decimal getTotalFinanceCharge()
+        {
+            return SelectedPaymentPlan.dInstallmentFee * (SelectedPaymentPlan.iNumberOfPayments - 1);
+        }
+
+        decimal getTotalCostofInsurance()
+        {
+            return QT_PolicyLevelRatingsRecord.AnnualPremiumAmt + getTotalFinanceCharge();
+        }
+
+        /// <summary>
+        /// Fills the client's name into a notice; a missing notice gives an empty text.
+        /// </summary>
+        string dynamicNoticeParse(string notice)
+        {
+            return (notice ?? "").Replace("{name}", QT_Customer.ReqInstallmentName);
+        }
+
+        string dynamicNoticeParse0(string notice)
+        {
+            return dynamicNoticeParse(notice);
         }
 
 

@@ -1,7 +1,6 @@
 using System;
 using Dorbero.CoreServices;
 using Dorbero.ErrorLogging;
-using Dorbero.Exceptions;
 using Dorbero.Services;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;

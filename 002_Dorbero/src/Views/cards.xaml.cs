@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.Runtime.ExceptionServices;
 using Dorbero.Models;
 using Dorbero.Services;
-using Dorbero.ViewModels;
 using Xamarin.Essentials;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;

@@ -1,15 +1,15 @@
 using System;
+using System.Collections.Generic;
+using Dorbero.CoreServices;
+using Dorbero.Services;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 using Newtonsoft.Json;
 using System.Net.Http;
-using Dorbero.ViewModels;
 using Dorbero.Views;
 using Dorbero.Models;
 using Xamarin.Essentials;
 using Xamarin.Forms.Internals;
-using Dorbero.Assets;
-using Dorbero.Token;
 using System.Net.Http.Headers;
 
 namespace Dorbero.Views
@@ -28,9 +28,20 @@ namespace Dorbero.Views
 
         }
 
+        /// <summary>
+        /// Signs in against the backend; the reply fills the session and the home item shows.
+        /// </summary>
         async void Button_Clicked(object sender, EventArgs e)
         {
-
+            var reply = await new ApiService().Login(UserName.Text, Password.Text);
+            if (reply == null)
+            {
+                await DisplayAlert("Sign in", "The e-mail or password is not correct.", "OK");
+                return;
+            }
+            SessionService.LoggedInUser = reply["user"].ToObject<KnownUser>();
+            SessionService.UserPoliciesList = reply["policies"].ToObject<List<UserPolicy>>();
+            Shell.Current.CurrentItem = Shell.Current.Items[0];
         }
 
         /// <summary>
@@ -59,12 +70,12 @@ namespace Dorbero.Views
 
         async void BtnResetPassword_Clicked(object sender, EventArgs e)
         {
-
+            await Navigation.PushAsync(new ResetPassword());
         }
 
         async void BtnRegister_Clicked(object sender, EventArgs e)
         {
-
+            await Navigation.PushAsync(new Register());
         }
         async void ImageButton_Clicked(object sender, EventArgs e)
         {

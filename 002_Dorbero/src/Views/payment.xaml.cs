@@ -3,13 +3,10 @@ using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 using Newtonsoft.Json;
 using System.Net.Http;
-using Dorbero.ViewModels;
 using Dorbero.Views;
 using Dorbero.Models;
 using Xamarin.Essentials;
 using Xamarin.Forms.Internals;
-using Dorbero.Assets;
-using Dorbero.Token;
 using System.Net.Http.Headers;
 
 namespace Dorbero.Views
@@ -41,7 +38,7 @@ namespace Dorbero.Views
 
         async void btnButtonPay1_Clicked(object sender, EventArgs e)
         {
-
+            await Navigation.PushAsync(new PaymentStep2());
         }
 
     }

@@ -1,0 +1,7 @@
+namespace Dorbero.Model
+{
+    public class PolicyLevelRatingsRecord
+    {
+        public decimal AnnualPremiumAmt { get; set; }
+    }
+}

@@ -1,0 +1,8 @@
+using Xamarin.Forms;
+
+namespace Dorbero.Views
+{
+    public class adminaddmodifyusers : ContentPage
+    {
+    }
+}
