@@ -15,7 +15,7 @@ namespace Dorbero
         /// <summary>
         /// Inactivity before the session is ended, in milliseconds.
         /// </summary>
-        public const double AutoLogoutInterval = 10 * 60 * 1000;
+        const double AutoLogoutInterval = 10 * 60 * 1000;
 
         public static System.Timers.Timer _autologout;
 
