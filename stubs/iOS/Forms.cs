@@ -37,7 +37,7 @@ namespace Xamarin.Forms
     /// The main thread: runs posted actions one at a time, with a synchronization context so that
     /// awaits in handlers come back to it, and tells the screen after each one.
     /// </summary>
-    public static class MainLoop
+    static class MainLoop
     {
         static readonly BlockingCollection<Action> queue = new BlockingCollection<Action>();
         static Thread thread;
@@ -47,7 +47,7 @@ namespace Xamarin.Forms
         /// <summary>
         /// Runs after each action on the main thread; the text screen brings its page up to date here.
         /// </summary>
-        public static Action AfterAction;
+        internal static Action AfterAction;
 
         public static bool IsMainThread => Thread.CurrentThread == thread;
 

@@ -6,8 +6,6 @@ namespace Xamarin.Forms.Platform.iOS
 {
     public class FormsApplicationDelegate
     {
-        public Application Application { get; private set; }
-
         public virtual bool FinishedLaunching(UIApplication uiApplication, Foundation.NSDictionary launchOptions)
         {
             return true;
@@ -16,7 +14,6 @@ namespace Xamarin.Forms.Platform.iOS
         protected void LoadApplication(Application application)
         {
             Application.SetCurrentApplication(application);
-            Application = application;
         }
     }
 

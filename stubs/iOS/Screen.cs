@@ -9,7 +9,7 @@ using Xamarin.Forms.Internals;
 
 namespace Xamarin.Forms
 {
-    public static class Screen
+    static class Screen
     {
         static Page shown;
 
