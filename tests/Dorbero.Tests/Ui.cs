@@ -27,9 +27,10 @@ namespace Dorbero.Tests
 
         public static AlertArguments Alert;
 
+        static Ui() => Forms.Init();
+
         public static void StartApp()
         {
-            Forms.Init();
             if (backend == null)
             {
                 var probe = new TcpListener(IPAddress.Loopback, 0);
