@@ -13,6 +13,8 @@ namespace Backend
 {
     public class BackendServer
     {
+        const string Json = "application/json";
+
         readonly JsonArray users;
         readonly HttpListener listener = new HttpListener();
         int integrationRequests;
@@ -52,7 +54,7 @@ namespace Backend
                 var context = listener.GetContext();
                 int status = 200;
                 string body;
-                string type = "application/json";
+                string type = Json;
                 try
                 {
                     (status, body, type) = Answer(context.Request);
@@ -76,7 +78,6 @@ namespace Backend
         (int, string, string) Answer(HttpListenerRequest request)
         {
             string path = request.Url.AbsolutePath.TrimEnd('/');
-            string json = "application/json";
             JsonNode posted = request.HasEntityBody
                 ? JsonNode.Parse(new StreamReader(request.InputStream).ReadToEnd())
                 : null;
@@ -86,7 +87,7 @@ namespace Backend
                     var user = User((string)posted["email"]);
                     if (user == null || (string)user["password"] != (string)posted["password"])
                     {
-                        return (401, Error("unknown e-mail or wrong password"), json);
+                        return (401, Error("unknown e-mail or wrong password"), Json);
                     }
                     var policies = user["policies"].AsArray();
                     var reply = new JsonObject
@@ -98,13 +99,13 @@ namespace Backend
                         },
                         ["policies"] = policies.DeepClone()
                     };
-                    return (200, reply.ToJsonString(), json);
+                    return (200, reply.ToJsonString(), Json);
                 case "GET /api/users/exists":
                     var exists = User(request.QueryString["email"]) != null;
-                    return (200, new JsonObject { ["exists"] = exists }.ToJsonString(), json);
+                    return (200, new JsonObject { ["exists"] = exists }.ToJsonString(), Json);
                 case "GET /api/Payment/pending_quote":
                     var quote = User(request.QueryString["email"])?["quote"];
-                    return quote == null ? (404, Error("no pending quote"), json) : (200, quote.ToJsonString(), json);
+                    return quote == null ? (404, Error("no pending quote"), Json) : (200, quote.ToJsonString(), Json);
                 case "POST /api/Payment/send_payment":
                     return SendPayment(posted, request.Url.GetLeftPart(UriPartial.Authority));
                 case "GET /api/Payment/page":
@@ -115,7 +116,7 @@ namespace Backend
                 case "GET /api/Payment/return":
                     return (200, "<html><body><p>Payment done.</p></body></html>", "text/html");
                 default:
-                    return (404, Error("no such call"), json);
+                    return (404, Error("no such call"), Json);
             }
         }
 
@@ -125,28 +126,27 @@ namespace Backend
         /// </summary>
         (int, string, string) SendPayment(JsonNode posted, string baseUrl)
         {
-            string json = "application/json";
             var quote = users.Select(u => u["quote"]).FirstOrDefault(q => q != null
                 && q["iInsureSoftQId"].ToString() == (string)posted["application_quote_id"]
                 && q["iAspireUserID"].ToString() == (string)posted["userId"]);
             if (quote == null)
             {
-                return (404, Error("no such quote"), json);
+                return (404, Error("no such quote"), Json);
             }
             if ((string)quote["status"] != "pending")
             {
-                return (409, Error("quote is " + (string)quote["status"]), json);
+                return (409, Error("quote is " + (string)quote["status"]), Json);
             }
             var plan = quote["PaymentPlans"].AsArray().FirstOrDefault(p => p["iPaymentPlanId"].ToString() == (string)posted["payment_plan_id"]);
             if (plan == null)
             {
-                return (404, Error("no such payment plan"), json);
+                return (404, Error("no such payment plan"), Json);
             }
             int id = Interlocked.Increment(ref integrationRequests);
             string address = baseUrl + "/api/Payment/page?integration_request_id=" + id
                 + "&application_quote_id=" + quote["iInsureSoftQId"] + "&payment_plan_id=" + plan["iPaymentPlanId"]
                 + "&stage_status_id=" + WebUtility.UrlEncode((string)posted["stage_status_id"]);
-            return (200, new JsonArray(new JsonObject { ["msg"] = address }).ToJsonString(), json);
+            return (200, new JsonArray(new JsonObject { ["msg"] = address }).ToJsonString(), Json);
         }
     }
 }
