@@ -7,10 +7,15 @@ namespace Dorbero.Tests
     public class SignUpAndResetTests
     {
         [Fact]
-        public void SignUpStepGoesOnForANewAddressOnly()
+        public void SignUpStepGoesOnForANewAddressOnlyAndAnEmptyOneShowsTheErrorPage()
         {
             Ui.StartApp();
             Ui.Open(new Register2());
+            Ui.WaitFor<Register2>();
+
+            Ui.Tap("Continue");
+            Ui.WaitFor<ShowErrors>();
+            Ui.Tap("Close");
             Ui.WaitFor<Register2>();
 
             Ui.Type("Email", "Anna@Example.com");
@@ -26,10 +31,15 @@ namespace Dorbero.Tests
         }
 
         [Fact]
-        public void ResetStepGoesOnForAKnownAddressOnly()
+        public void ResetStepGoesOnForAKnownAddressOnlyAndAnEmptyOneIsUnknown()
         {
             Ui.StartApp();
             Ui.Open(new ResetPassword());
+            Ui.WaitFor<ResetPassword>();
+
+            Ui.Tap("Continue");
+            Ui.WaitFor<PageDoesNotExist>();
+            Ui.Tap("Close");
             Ui.WaitFor<ResetPassword>();
 
             Ui.Type("Email", "nobody@example.com");

@@ -25,7 +25,7 @@ namespace Dorbero.Views
             ApiService apiService = new ApiService();
             // Lowercasing here and when storing keeps the check and the saved value in the same
             // case.
-            var exists = await apiService.DoesUserExist(Email.Text.ToLower());
+            var exists = await apiService.DoesUserExist(Email.Text?.ToLower());
             if (exists.Result)
             {
                 AccountAlreadyExists searchExists = new AccountAlreadyExists();

@@ -23,7 +23,7 @@ namespace Dorbero.Views
         {
             ApiService apiService = new ApiService();
             // The same lowercased text is checked here and stored below, so both use one case.
-            var exists = await apiService.DoesUserExist(Email.Text.ToLower());
+            var exists = await apiService.DoesUserExist(Email.Text?.ToLower());
             if (exists.Result)
             {
                 AccountAlreadyExists searchExists = new AccountAlreadyExists();

@@ -23,7 +23,7 @@ namespace Dorbero.Views
         {
             ApiService apiService = new ApiService();
             // Checked in lowercase to match the value stored below.
-            var exists = await apiService.DoesUserExist(Email.Text.ToLower());
+            var exists = await apiService.DoesUserExist(Email.Text?.ToLower());
             if (exists.Result)
             {
                 AccountAlreadyExists searchExists = new AccountAlreadyExists();
