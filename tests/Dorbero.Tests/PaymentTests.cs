@@ -130,6 +130,19 @@ namespace Dorbero.Tests
         }
 
         [Fact]
+        public void ASummaryWithoutRecordsAndRequirementsStillFillsTheLabelsAfterThem()
+        {
+            OpenPlans("carl@example.com", "carl-pass1");
+            Ui.Tap("Debit card");
+            var summary = Ui.Run(() => new PaymentStep65());
+            Ui.Open(summary);
+            Ui.WaitFor<PaymentStep65>();
+
+            Assert.Equal("", Label(summary, "plsentToLabel"));
+            Assert.Equal("Dana Agent", Label(summary, "contactNameLbl"));
+        }
+
+        [Fact]
         public void AnErrorReplyLeavesTheWebViewClosed()
         {
             OpenPlans("carl@example.com", "carl-pass1");

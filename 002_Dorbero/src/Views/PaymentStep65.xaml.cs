@@ -317,8 +317,8 @@ namespace Dorbero.Views
             }
 
 
-            // Only this field checks for a null record. The fields that follow read
-            // QT_RecordsAndReqsRecord directly and throw when it is null.
+            // A quote may come without QT_RecordsAndReqsRecord: this field then keeps its
+            // placeholder, and the fields that follow are left empty.
             if (additionalinterestLabel.Text == "Managed By Beldaza Brand")
             {
                 if (QT_RecordsAndReqsRecord != null)
@@ -328,23 +328,23 @@ namespace Dorbero.Views
             }
             if (policiesLabel.Text == "Managed By Beldaza Brand")
             {
-                policiesLabel.Text = QT_RecordsAndReqsRecord.NumberOfPrevPolsDisplay;
+                policiesLabel.Text = QT_RecordsAndReqsRecord?.NumberOfPrevPolsDisplay;
             }
             if (plsentToLabel.Text == "Managed By Beldaza Brand")
             {
-                plsentToLabel.Text = dynamicNoticeParse(QT_RecordsAndReqsRecord.PreviousCarrierDisplay);
+                plsentToLabel.Text = dynamicNoticeParse(QT_RecordsAndReqsRecord?.PreviousCarrierDisplay);
             }
             if (floodCitiLabel.Text == "Managed By Beldaza Brand")
             {
-                floodCitiLabel.Text = QT_RecordsAndReqsRecord.FloodZoneDisplay;
+                floodCitiLabel.Text = QT_RecordsAndReqsRecord?.FloodZoneDisplay;
             }
             if (backupInsuredDateLabel.Text == "Managed By Beldaza Brand")
             {
-                backupInsuredDateLabel.Text =QT_RecordsAndReqsRecord.BackupPrevInsuredStartDate;
+                backupInsuredDateLabel.Text =QT_RecordsAndReqsRecord?.BackupPrevInsuredStartDate;
             }
             if (backupInsuredTill.Text == "Managed By Beldaza Brand")
             {
-                backupInsuredTill.Text = QT_RecordsAndReqsRecord.BackupPrevInsuredEndDate;
+                backupInsuredTill.Text = QT_RecordsAndReqsRecord?.BackupPrevInsuredEndDate;
             }
             if (backupInsuredAmount.Text == "Managed By Beldaza Brand")
             {
@@ -353,27 +353,27 @@ namespace Dorbero.Views
             }
             if (insuredText.Text == "Managed By Beldaza Brand")
             {
-                insuredText.Text = QT_RecordsAndReqsRecord.PrevInsuredBackupPolicyText;
+                insuredText.Text = QT_RecordsAndReqsRecord?.PrevInsuredBackupPolicyText;
             }
             if (eFoodLabel.Text == "Managed By Beldaza Brand")
             {
-                eFoodLabel.Text = QT_RecordsAndReqsRecord.EliminateFloodInsTypeDisplay;
+                eFoodLabel.Text = QT_RecordsAndReqsRecord?.EliminateFloodInsTypeDisplay;
             }
             if (companyLac.Text == "Managed By Beldaza Brand")
             {
-                companyLac.Text = QT_RecordsAndReqsRecord.ReinspectionCompany;
+                companyLac.Text = QT_RecordsAndReqsRecord?.ReinspectionCompany;
             }
             if (verisurLac.Text == "Managed By Beldaza Brand")
             {
-                verisurLac.Text = QT_RecordsAndReqsRecord.ReinspectionID;
+                verisurLac.Text = QT_RecordsAndReqsRecord?.ReinspectionID;
             }
             if (feeLac.Text == "Managed By Beldaza Brand")
             {
-                feeLac.Text = QT_RecordsAndReqsRecord.ReinspectionFeeDisplay;
+                feeLac.Text = QT_RecordsAndReqsRecord?.ReinspectionFeeDisplay;
             }
             if (billLac.Text == "Managed By Beldaza Brand")
             {
-                billLac.Text = QT_RecordsAndReqsRecord.ReinspectionFeeBilledTo;
+                billLac.Text = QT_RecordsAndReqsRecord?.ReinspectionFeeBilledTo;
             }
             if (borNameLbl.Text == "Managed By Beldaza Brand")
             {
