@@ -143,6 +143,21 @@ namespace Dorbero.Tests
         }
 
         [Fact]
+        public void GoingBackFromThePlansStaysOnPolicyInfoAndComingBackOpensThemAgain()
+        {
+            OpenPlans("anna@example.com", "anna-pass1");
+            Ui.Run(() => Ui.Shell.CurrentItem.CurrentItem.Navigation.PopAsync());
+            Ui.WaitFor<policyinfo>();
+            Thread.Sleep(500);
+            Assert.IsType<policyinfo>(Ui.Shown);
+
+            Ui.ShowItem(0);
+            Ui.WaitFor<HomePage>();
+            Ui.ShowItem(2);
+            Ui.WaitFor<PaymentStep6>();
+        }
+
+        [Fact]
         public void AnErrorReplyLeavesTheWebViewClosed()
         {
             OpenPlans("carl@example.com", "carl-pass1");

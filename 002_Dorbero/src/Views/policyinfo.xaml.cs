@@ -22,13 +22,23 @@ namespace Dorbero.Views
             InitializeComponent();
         }
 
+        bool backFromPayment;
+
         /// <summary>
-        /// Runs on every appearance, so returning to this page pushes another PaymentStep6 each
-        /// time.
+        /// Each arrival at this page pushes PaymentStep6, but the return from it does not, so going
+        /// back leaves the payment plans. An appearance while a page is still above this one is
+        /// neither.
         /// </summary>
         protected override void OnAppearing()
         {
-            Navigation.PushAsync(new PaymentStep6());
+            if (Navigation.NavigationStack.Count == 1)
+            {
+                if (!backFromPayment)
+                {
+                    Navigation.PushAsync(new PaymentStep6());
+                }
+                backFromPayment = !backFromPayment;
+            }
         }
     }
 }
