@@ -70,8 +70,11 @@ namespace Dorbero.Tests
             Assert.Equal(new[] { "Debit card", "ACH bank draft", "Continue" },
                 Ui.Run(() => Ui.Descendants(Ui.Shown).OfType<Button>().Select(b => b.Text).ToArray()));
 
+            bool? pushedOffTheMainThread = null;
+            Ui.Run(() => Application.Current.ModalPushing += (sender, e) => pushedOffTheMainThread = Device.IsInvokeRequired);
             Ui.Tap("Debit card");
             var web = Ui.WaitFor<PaymentWebView>();
+            Assert.False(pushedOffTheMainThread);
             string address = Ui.Run(() => web.PaymentWebURL);
             Assert.Contains("application_quote_id=7001&payment_plan_id=11&stage_status_id=2", address);
             string id = address.Split("integration_request_id=")[1].Split('&')[0];

@@ -188,9 +188,8 @@ namespace Dorbero.Views
 
                         PaymentWebView paymentWebView = new PaymentWebView();
                         paymentWebView.PaymentWebURL = sPaymentURL;
-                        // Navigation is invoked from the background task rather than the UI
-                        // thread.
-                        Navigation.PushModalAsync(paymentWebView);
+                        // The page is pushed on the UI thread, not on this background task.
+                        Device.BeginInvokeOnMainThread(() => Navigation.PushModalAsync(paymentWebView));
                         // We will go back to the flow when the inssurance process is completed
                         // So for now we will prevent moving on
                         return;
