@@ -139,19 +139,13 @@ namespace Dorbero.Views
             for (int p = 1; p <= policycount; p++)
             {
 
-                // The listed positions run only up to 68. Beyond that every card falls through to
-                // the right style, and the whole left/middle/right cycle ends.
-                if (p == 1 || p == 4 || p == 7 || p == 10 || p == 13 || p == 16 || p == 19 || p == 22 || p == 25
-                    || p == 28 || p == 31 || p == 34 || p == 37 || p == 40 || p == 43 || p == 46 || p == 49
-                    || p == 52 || p == 55 || p == 58 || p == 61 || p == 64 || p == 67)
+                if (p % 3 == 1)
                 {
                     // p counts from 1, so the policy shown is policy[p - 1].
                     CardsFactory.CreateFactory(CardsType.LeftCellCard).Create(this, policy[p - 1], null, p, policyNumbersToSubmitList);
                     continue;
                 }
-                if (p == 2 || p == 5 || p == 8 || p == 11 || p == 14 || p == 17 || p == 20 || p == 23 || p == 26
-                    || p == 29 || p == 32 || p == 35 || p == 38 || p == 41 || p == 44 || p == 47 || p == 50
-                    || p == 53 || p == 56 || p == 59 || p == 62 || p == 65 || p == 68)
+                if (p % 3 == 2)
                 {
                     CardsFactory.CreateFactory(CardsType.MiddleCellCard).Create(this, policy[p - 1], null, p, policyNumbersToSubmitList);
                     continue;
@@ -217,16 +211,12 @@ namespace Dorbero.Views
             for (int p = 1; p <= policycount; p++)
             {
 
-                if (p == 1 || p == 4 || p == 7 || p == 10 || p == 13 || p == 16 || p == 19 || p == 22 || p == 25
-                    || p == 28 || p == 31 || p == 34 || p == 37 || p == 40 || p == 43 || p == 46 || p == 49
-                    || p == 52 || p == 55 || p == 58 || p == 61 || p == 64 || p == 67)
+                if (p % 3 == 1)
                 {
                     CardsFactory.CreateFactory(CardsType.LeftCellCard).Create(this, policy[p - 1], null, p, policyNumbersToSubmitList);
                     continue;
                 }
-                if (p == 2 || p == 5 || p == 8 || p == 11 || p == 14 || p == 17 || p == 20 || p == 23 || p == 26
-                    || p == 29 || p == 32 || p == 35 || p == 38 || p == 41 || p == 44 || p == 47 || p == 50
-                    || p == 53 || p == 56 || p == 59 || p == 62 || p == 65 || p == 68)
+                if (p % 3 == 2)
                 {
                     CardsFactory.CreateFactory(CardsType.MiddleCellCard).Create(this, policy[p - 1], null, p, policyNumbersToSubmitList);
                     continue;
