@@ -14,7 +14,7 @@ namespace Dorbero.iOS
     {
         public override void ViewWillDisappear(bool animated)
         {
-
+            base.ViewWillDisappear(animated);
         }
 
        
