@@ -189,12 +189,12 @@ namespace Dorbero
             {
                 Device.BeginInvokeOnMainThread(() =>
                 {
-                    appCurrentRef.AppShellRef?.SetTabBarDisablePolicyInfoIntsance();
+                    appCurrentRef.AppShellRef?.SetTabBarDisablePolicyInfoInstance();
                 });
             }
         }
 
-        void SetTabBarDisablePolicyInfoIntsance()
+        void SetTabBarDisablePolicyInfoInstance()
         {
             this.Items[2].IsEnabled = false;
         }
@@ -206,12 +206,12 @@ namespace Dorbero
             {
                 Device.BeginInvokeOnMainThread(() =>
                 {
-                    appCurrentRef.AppShellRef?.SetTabBarEnablePolicyInfoIntsance();
+                    appCurrentRef.AppShellRef?.SetTabBarEnablePolicyInfoInstance();
                 });
             }
         }
 
-        void SetTabBarEnablePolicyInfoIntsance()
+        void SetTabBarEnablePolicyInfoInstance()
         {
             this.Items[2].IsEnabled = true;
         }
@@ -224,12 +224,12 @@ namespace Dorbero
             {
                 Device.BeginInvokeOnMainThread(() =>
                 {
-                    appCurrentRef.AppShellRef?.SetTabBarDisableIdCardsIntsance();
+                    appCurrentRef.AppShellRef?.SetTabBarDisableIdCardsInstance();
                 });
             }
         }
 
-        void SetTabBarDisableIdCardsIntsance()
+        void SetTabBarDisableIdCardsInstance()
         {
             this.Items[3].IsEnabled = false;
         }
@@ -241,12 +241,12 @@ namespace Dorbero
             {
                 Device.BeginInvokeOnMainThread(() =>
                 {
-                    appCurrentRef.AppShellRef?.SetTabBarEnableIdCardsIntsance();
+                    appCurrentRef.AppShellRef?.SetTabBarEnableIdCardsInstance();
                 });
             }
         }
 
-        void SetTabBarEnableIdCardsIntsance()
+        void SetTabBarEnableIdCardsInstance()
         {
             this.Items[3].IsEnabled = true;
         }
