@@ -174,146 +174,100 @@ namespace Dorbero.Views
 
                 // This first notice alone goes through dynamicNoticeParse0; the rest use
                 // dynamicNoticeParse.
-                string notice_text_1 = dynamicNoticeParse0(QT_Notices.ClientNotice_1TXT);
-
-                HtmlLabel.Text = notice_text_1;
+                HtmlLabel.Text = dynamicNoticeParse0(QT_Notices.ClientNotice_1TXT);
                
             }
             if (HtmlLabel0.Text == "Managed By Beldaza Brand")
             {
-                string notice_text_2 = dynamicNoticeParse(QT_Notices.ClientNotice_1B4TXT);
-
-                HtmlLabel0.Text = notice_text_2;
+                HtmlLabel0.Text = dynamicNoticeParse(QT_Notices.ClientNotice_1B4TXT);
             }
             if (HtmlLabel1.Text == "Managed By Beldaza Brand")
             {
-                string notice_text_3 = dynamicNoticeParse(QT_Notices.ClientNotice_1AFTXT);
-
-                HtmlLabel1.Text = notice_text_3;
+                HtmlLabel1.Text = dynamicNoticeParse(QT_Notices.ClientNotice_1AFTXT);
             }
             if (HtmlLabel2.Text == "Managed By Beldaza Brand")
             {
-                string notice_text_4 = dynamicNoticeParse(QT_Notices.ClientNotice_2TXT);
-
-                HtmlLabel2.Text = notice_text_4;
+                HtmlLabel2.Text = dynamicNoticeParse(QT_Notices.ClientNotice_2TXT);
             }
             if (HtmlLabel3.Text == "Managed By Beldaza Brand")
             {
-                string notice_text_5 = dynamicNoticeParse(QT_Notices.ClientNotice_4TXT);
-
-                HtmlLabel3.Text = notice_text_5;
+                HtmlLabel3.Text = dynamicNoticeParse(QT_Notices.ClientNotice_4TXT);
             }
             if (HtmlLabel4.Text == "Managed By Beldaza Brand")
             {
-                string notice_text_6 = dynamicNoticeParse(QT_Notices.ClientNotice_5TXT);
-
-                HtmlLabel4.Text = notice_text_6;
+                HtmlLabel4.Text = dynamicNoticeParse(QT_Notices.ClientNotice_5TXT);
             }
             if (HtmlLabel5.Text == "Managed By Beldaza Brand")
             {
-                string notice_text_7 = dynamicNoticeParse(QT_Notices.ClientNotice_7TXT);
-
-                HtmlLabel5.Text = notice_text_7;
+                HtmlLabel5.Text = dynamicNoticeParse(QT_Notices.ClientNotice_7TXT);
 
             }
             if (HtmlLabel6.Text == "Managed By Beldaza Brand")
             {
-                string notice_text_8 = dynamicNoticeParse(QT_Notices.ClientNotice_9TXT);
-
-                HtmlLabel6.Text = notice_text_8;
+                HtmlLabel6.Text = dynamicNoticeParse(QT_Notices.ClientNotice_9TXT);
             }
             if (HtmlLabel7.Text == "Managed By Beldaza Brand")
             {
-                string notice_text_9 = dynamicNoticeParse(QT_Notices.ClientNotice_31TXT);
-
-                HtmlLabel7.Text = notice_text_9;
+                HtmlLabel7.Text = dynamicNoticeParse(QT_Notices.ClientNotice_31TXT);
             }
             if (HtmlLabel8.Text == "Managed By Beldaza Brand")
             {
-                string notice_text_10 = dynamicNoticeParse(QT_Notices.ClientNotice_10TXT);
-
-                HtmlLabel8.Text = notice_text_10;
+                HtmlLabel8.Text = dynamicNoticeParse(QT_Notices.ClientNotice_10TXT);
             }
             if (HtmlLabel9.Text == "Managed By Beldaza Brand")
             {
-                string notice_text_11 = dynamicNoticeParse(QT_Notices.ClientNotice_11TXT);
-
-                HtmlLabel9.Text = notice_text_11;
+                HtmlLabel9.Text = dynamicNoticeParse(QT_Notices.ClientNotice_11TXT);
             }
             if (HtmlLabel10.Text == "Managed By Beldaza Brand")
             {
-                string notice_text_12 = dynamicNoticeParse(QT_Notices.ClientNotice_12TXT);
-
-                HtmlLabel10.Text = notice_text_12;
+                HtmlLabel10.Text = dynamicNoticeParse(QT_Notices.ClientNotice_12TXT);
             }
             if (HtmlLabel11.Text == "Managed By Beldaza Brand")
             {
-                string notice_text_13 = dynamicNoticeParse(QT_Notices.ClientNotice_13TXT);
-
-                HtmlLabel11.Text = notice_text_13;
+                HtmlLabel11.Text = dynamicNoticeParse(QT_Notices.ClientNotice_13TXT);
             }
 
             if (HtmlLabel13.Text == "Managed By Beldaza Brand")
             {
-                string notice_text_14 = dynamicNoticeParse(QT_Notices.ClientNotice_14TXT);
-
-                HtmlLabel13.Text = notice_text_14;
+                HtmlLabel13.Text = dynamicNoticeParse(QT_Notices.ClientNotice_14TXT);
             }
             if (HtmlLabel14.Text == "Managed By Beldaza Brand")
             {
-                string notice_text_15 = dynamicNoticeParse(QT_Notices.ClientNotice_15TXT);
-
-                HtmlLabel14.Text = notice_text_15;
+                HtmlLabel14.Text = dynamicNoticeParse(QT_Notices.ClientNotice_15TXT);
             }
             if (HtmlLabel15.Text == "Managed By Beldaza Brand")
             {
-                string notice_text_16 = dynamicNoticeParse(QT_Notices.ClientNotice_ContractorTXT);
-
-                HtmlLabel15.Text = notice_text_16;
+                HtmlLabel15.Text = dynamicNoticeParse(QT_Notices.ClientNotice_ContractorTXT);
             }
             if (HtmlLabel16.Text == "Managed By Beldaza Brand")
             {
-                string notice_text_17 = dynamicNoticeParse(QT_Notices.ClientNotice_ACHTXT);
-
-                HtmlLabel16.Text = notice_text_17;
+                HtmlLabel16.Text = dynamicNoticeParse(QT_Notices.ClientNotice_ACHTXT);
             }
             if (HtmlLabel17.Text == "Managed By Beldaza Brand")
             {
-                string notice_text_18 = dynamicNoticeParse(QT_Notices.ClientNotice_19TXT);
-
-                HtmlLabel17.Text = notice_text_18;
+                HtmlLabel17.Text = dynamicNoticeParse(QT_Notices.ClientNotice_19TXT);
             }
             if (HtmlLabel18.Text == "Managed By Beldaza Brand")
             {
-                string notice_text_19 = dynamicNoticeParse(QT_Notices.ClientNotice_28TXT);
-
-                HtmlLabel18.Text = notice_text_19;
+                HtmlLabel18.Text = dynamicNoticeParse(QT_Notices.ClientNotice_28TXT);
             }
             if (HtmlLabel19.Text == "Managed By Beldaza Brand")
             {
-                string notice_text_20 = dynamicNoticeParse(QT_Notices.ClientNotice_27TXT);
-
-                HtmlLabel19.Text = notice_text_20;
+                HtmlLabel19.Text = dynamicNoticeParse(QT_Notices.ClientNotice_27TXT);
             }
             if (HtmlLabel20.Text == "Managed By Beldaza Brand")
             {
-                string notice_text_21 = dynamicNoticeParse(QT_Notices.EConsentContractState_Custom);
-
-                HtmlLabel20.Text = notice_text_21;
+                HtmlLabel20.Text = dynamicNoticeParse(QT_Notices.EConsentContractState_Custom);
             }
 
             if (HtmlLabel21.Text == "Managed By Beldaza Brand")
             {
-                string notice_text_22 = dynamicNoticeParse(QT_Notices.EConsentRecordKeepingInstructions_Custom);
-
-                HtmlLabel21.Text = notice_text_22;
+                HtmlLabel21.Text = dynamicNoticeParse(QT_Notices.EConsentRecordKeepingInstructions_Custom);
             }
 
             if (HtmlLabel22.Text == "Managed By Beldaza Brand")
             {
-                string notice_text_23 = dynamicNoticeParse(QT_Notices.EConsentWithdrawalInstructions_Custom);
-
-                HtmlLabel22.Text = notice_text_23;
+                HtmlLabel22.Text = dynamicNoticeParse(QT_Notices.EConsentWithdrawalInstructions_Custom);
             }
 
 

@@ -88,7 +88,6 @@ namespace Dorbero.Views
             var MainView = CardsFactory.CreateFactory(CardsType.MainView).CreateHeadbar(this, 0);
             containForIOS.Children.Add(MainView);
             var userPoliciesList = SessionService.UserPoliciesList;
-            var policy = userPoliciesList;
 
             int policycount = SessionService.UserPoliciesList.Count;
 
@@ -111,10 +110,10 @@ namespace Dorbero.Views
 
                     if (p == 1 || p == 2 || p == 3)
                     {
-                        CardsFactory.CreateFactory(CardsType.LeftCellCard).Create(this, policy[p - 1], null, p, policyNumbersToSubmitList);
+                        CardsFactory.CreateFactory(CardsType.LeftCellCard).Create(this, userPoliciesList[p - 1], null, p, policyNumbersToSubmitList);
                         continue;
                     }
-                    CardsFactory.CreateFactory(CardsType.MiddleCellCard).Create(this, policy[p - 1], null, p, policyNumbersToSubmitList);
+                    CardsFactory.CreateFactory(CardsType.MiddleCellCard).Create(this, userPoliciesList[p - 1], null, p, policyNumbersToSubmitList);
                 }
                 return;
             }
@@ -125,10 +124,10 @@ namespace Dorbero.Views
 
                     if (p == 1 || p == 2 || p == 3)
                     {
-                        CardsFactory.CreateFactory(CardsType.LeftCellCard).Create(this, policy[p - 1], null, p, policyNumbersToSubmitList);
+                        CardsFactory.CreateFactory(CardsType.LeftCellCard).Create(this, userPoliciesList[p - 1], null, p, policyNumbersToSubmitList);
                         continue;
                     }
-                    CardsFactory.CreateFactory(CardsType.MiddleCellCard).Create(this, policy[p - 1], null, p, policyNumbersToSubmitList);
+                    CardsFactory.CreateFactory(CardsType.MiddleCellCard).Create(this, userPoliciesList[p - 1], null, p, policyNumbersToSubmitList);
                 }
                 return;
             }
@@ -141,16 +140,16 @@ namespace Dorbero.Views
 
                 if (p % 3 == 1)
                 {
-                    // p counts from 1, so the policy shown is policy[p - 1].
-                    CardsFactory.CreateFactory(CardsType.LeftCellCard).Create(this, policy[p - 1], null, p, policyNumbersToSubmitList);
+                    // p counts from 1, so the policy shown is userPoliciesList[p - 1].
+                    CardsFactory.CreateFactory(CardsType.LeftCellCard).Create(this, userPoliciesList[p - 1], null, p, policyNumbersToSubmitList);
                     continue;
                 }
                 if (p % 3 == 2)
                 {
-                    CardsFactory.CreateFactory(CardsType.MiddleCellCard).Create(this, policy[p - 1], null, p, policyNumbersToSubmitList);
+                    CardsFactory.CreateFactory(CardsType.MiddleCellCard).Create(this, userPoliciesList[p - 1], null, p, policyNumbersToSubmitList);
                     continue;
                 }
-                CardsFactory.CreateFactory(CardsType.RightCellCard).Create(this, policy[p - 1], null, p, policyNumbersToSubmitList);
+                CardsFactory.CreateFactory(CardsType.RightCellCard).Create(this, userPoliciesList[p - 1], null, p, policyNumbersToSubmitList);
             }
         }
 
@@ -164,7 +163,6 @@ namespace Dorbero.Views
             var MainView = CardsFactory.CreateFactory(CardsType.MainView).CreateHeadbar(this, 0);
             containreload.Children.Add(MainView);
             var userPoliciesList = SessionService.UserPoliciesList;
-            var policy = userPoliciesList;
 
             int policycount = SessionService.UserPoliciesList.Count;
 
@@ -185,10 +183,10 @@ namespace Dorbero.Views
 
                     if (p == 1 || p == 2 || p == 3)
                     {
-                        CardsFactory.CreateFactory(CardsType.LeftCellCard).Create(this, policy[p - 1], null, p, policyNumbersToSubmitList);
+                        CardsFactory.CreateFactory(CardsType.LeftCellCard).Create(this, userPoliciesList[p - 1], null, p, policyNumbersToSubmitList);
                         continue;
                     }
-                    CardsFactory.CreateFactory(CardsType.MiddleCellCard).Create(this, policy[p - 1], null, p, policyNumbersToSubmitList);
+                    CardsFactory.CreateFactory(CardsType.MiddleCellCard).Create(this, userPoliciesList[p - 1], null, p, policyNumbersToSubmitList);
                 }
                 return;
             }
@@ -199,10 +197,10 @@ namespace Dorbero.Views
 
                     if (p == 1 || p == 2 || p == 3)
                     {
-                        CardsFactory.CreateFactory(CardsType.LeftCellCard).Create(this, policy[p - 1], null, p, policyNumbersToSubmitList);
+                        CardsFactory.CreateFactory(CardsType.LeftCellCard).Create(this, userPoliciesList[p - 1], null, p, policyNumbersToSubmitList);
                         continue;
                     }
-                    CardsFactory.CreateFactory(CardsType.MiddleCellCard).Create(this, policy[p - 1], null, p, policyNumbersToSubmitList);
+                    CardsFactory.CreateFactory(CardsType.MiddleCellCard).Create(this, userPoliciesList[p - 1], null, p, policyNumbersToSubmitList);
                 }
                 return;
             }
@@ -213,15 +211,15 @@ namespace Dorbero.Views
 
                 if (p % 3 == 1)
                 {
-                    CardsFactory.CreateFactory(CardsType.LeftCellCard).Create(this, policy[p - 1], null, p, policyNumbersToSubmitList);
+                    CardsFactory.CreateFactory(CardsType.LeftCellCard).Create(this, userPoliciesList[p - 1], null, p, policyNumbersToSubmitList);
                     continue;
                 }
                 if (p % 3 == 2)
                 {
-                    CardsFactory.CreateFactory(CardsType.MiddleCellCard).Create(this, policy[p - 1], null, p, policyNumbersToSubmitList);
+                    CardsFactory.CreateFactory(CardsType.MiddleCellCard).Create(this, userPoliciesList[p - 1], null, p, policyNumbersToSubmitList);
                     continue;
                 }
-                CardsFactory.CreateFactory(CardsType.RightCellCard).Create(this, policy[p - 1], null, p, policyNumbersToSubmitList);
+                CardsFactory.CreateFactory(CardsType.RightCellCard).Create(this, userPoliciesList[p - 1], null, p, policyNumbersToSubmitList);
             }
         }
 
